@@ -10,12 +10,13 @@ namespace Galvarex.Common
     public enum YuvarlamaSekli
     {
         /// <summary>
-        /// Without explicit values the members are numbered 0 to 3 in this order, so reordering
+        /// Without explicit values the members are numbered 0 to 4 in this order, so reordering
         /// changes their stored numbers.
         /// </summary>
         Sabit,
         Normal,
         Yukari,
-        Asagi
+        Asagi,
+        Ters
     }
 }

@@ -331,12 +331,13 @@ namespace Galvarex.Common
             decimal retVal = 0;
             switch (ys)
             {
+                case YuvarlamaSekli.Sabit:
                 case YuvarlamaSekli.Yukari:
                     {
                         int _10lu = 1;
                         for (int i = 0; i < basamak; i++)
                             _10lu = _10lu * 10;
-                        retVal = Math.Truncate(value * _10lu) / _10lu;
+                        retVal = ys == YuvarlamaSekli.Yukari ? Math.Ceiling(value * _10lu) / _10lu : Math.Truncate(value * _10lu) / _10lu;
                         break;
                     }
                 case YuvarlamaSekli.Normal:

@@ -124,17 +124,43 @@ namespace Galvarex.Common
             return mesaj;
         }
 
+        /// <summary>
+        /// Okuma modunda sıradaki satırı okur, ';' ile ayrılmış değerleri sınıfın alanlarına sırayla yazar.
+        /// Dosya sonunda sınıf değişmez.
+        /// </summary>
+        /// <param name="sinif">Doldurulacak sınıf</param>
         public void SatirOku<T>(T sinif)
         {
             var fieldList = typeof(T).GetFields(BindingFlags.Instance | BindingFlags.Public);
+            satirDoldur(sinif, fieldList);
         }
 
+        /// <summary>
+        /// Okuma modunda sıradaki satırı okur ve yeni bir sınıfa doldurur.
+        /// Dosya sonunda default(T) döner.
+        /// </summary>
         public T SatirOku<T>() where T : new()
         {
             object retVal = Activator.CreateInstance<T>();
-            var fieldList = retVal.GetType().GetFields();
+            var fieldList = retVal.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public);
+            if (!satirDoldur(retVal, fieldList))
+                return default(T);
 
             return (T)retVal;
+        }
+
+        private bool satirDoldur(object sinif, FieldInfo[] fieldList)
+        {
+            string satir = sr.ReadLine();
+            if (satir == null)
+                return false;
+
+            string[] degerler = satir.Split(';');
+            for (int i = 0; i < fieldList.Length && i < degerler.Length; i++)
+            {
+                fieldList[i].SetValue(sinif, Convert.ChangeType(degerler[i], fieldList[i].FieldType));
+            }
+            return true;
         }
     }
 }

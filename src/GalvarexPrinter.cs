@@ -338,25 +338,23 @@ namespace Galvarex.Common
 		}
         public static bool SendStringToPrinter( string szPrinterName, string szString )
         {
-            // Memory from StringToCoTaskMemAnsi must be released with FreeCoTaskMem, as done
+            // Memory from AllocCoTaskMem must be released with FreeCoTaskMem, as done
             // below.
             IntPtr pBytes;
-            // Uses the character count as the byte count, which matches only when every character
-            // becomes one ANSI byte.
             Int32 dwCount;
-            // How many characters are in the string?
-            dwCount = szString.Length;
             // Assume that the printer is expecting ANSI text, and then convert
             // the string to ANSI text.
-            pBytes = Marshal.StringToCoTaskMemAnsi(szString);
+            Byte [] bytes = System.Text.Encoding.Default.GetBytes(szString);
+            // How many bytes are in the ANSI text?
+            dwCount = bytes.Length;
+            pBytes = Marshal.AllocCoTaskMem(dwCount);
+            Marshal.Copy(bytes, 0, pBytes, dwCount);
             // Send the converted ANSI string to the printer.
+            bool success = SendBytesToPrinter(szPrinterName, pBytes, dwCount);
             // Free the memory you allocated.
-            SendBytesToPrinter(szPrinterName, pBytes, dwCount);
-
             Marshal.FreeCoTaskMem(pBytes);
 
-            // Always returns true; the result of SendBytesToPrinter is ignored.
-            return true;
+            return success;
         }
 	}
 }

@@ -5,7 +5,7 @@ namespace Galvarex.Common
     public static class RakamToYazi
     {
         static string[] birler = new string[] { "", "Bir", "İki", "Üç", "Dört", "Beş", "Altı", "Yedi", "Sekiz", "Dokuz" };
-        static string[] onlar = new string[] { "", "On", "Yirmi", "Otuz", "Kırk", "Elli", "Atmış", "Yetmiş", "Seksen", "Doksan" };
+        static string[] onlar = new string[] { "", "On", "Yirmi", "Otuz", "Kırk", "Elli", "Altmış", "Yetmiş", "Seksen", "Doksan" };
         static string[] binler = new string[] { "", " Bin", " Milyon", " Milyar" };
 
         static string FriendlyInteger(int n, string leftDigits, int thousands)
@@ -13,6 +13,7 @@ namespace Galvarex.Common
             if (n == 0) { return leftDigits; }
             var friendlyInteger = leftDigits;
             if (friendlyInteger.Length > 0) friendlyInteger += " ";
+            if (n == 1 && thousands == 1) { return friendlyInteger + "Bin"; }
             if (n < 10)
             {
                 friendlyInteger += birler[n];
@@ -28,7 +29,7 @@ namespace Galvarex.Common
             }
             else
             {
-                friendlyInteger += FriendlyInteger(n % 1000, FriendlyInteger(n / 1000, "", thousands + 1), 0);
+                return friendlyInteger + FriendlyInteger(n % 1000, FriendlyInteger(n / 1000, "", thousands + 1), thousands);
             }
             friendlyInteger += binler[thousands];
             return friendlyInteger;

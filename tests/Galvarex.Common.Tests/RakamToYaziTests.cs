@@ -12,6 +12,16 @@ namespace Galvarex.Common.Tests
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
             Assert.Equal("İki Bin Üç Yüz Kırk Beş", RakamToYazi.YaziyaCevir(2345));
+            Assert.Equal("Bir Milyon", RakamToYazi.YaziyaCevir(1000000));
+            Assert.Equal("İki Milyar", RakamToYazi.YaziyaCevir(2000000000));
+            Assert.Equal("Bir Milyon Beş Yüz", RakamToYazi.YaziyaCevir(1000500));
+            Assert.Equal("Bin", RakamToYazi.YaziyaCevir(1000));
+            Assert.Equal("Bin Dokuz Yüz Doksan Dokuz", RakamToYazi.YaziyaCevir(1999));
+            Assert.Equal("Bir Milyon Bin", RakamToYazi.YaziyaCevir(1001000));
+            Assert.Equal("Altmış", RakamToYazi.YaziyaCevir(60));
+            Assert.Equal("On Bir Bin", RakamToYazi.YaziyaCevir(11000));
+            Assert.Equal("Yüz Bir Bin", RakamToYazi.YaziyaCevir(101000));
+            Assert.Equal("Bir Milyon İki Yüz Otuz Dört Bin Beş Yüz Altmış Yedi", RakamToYazi.YaziyaCevir(1234567));
             Assert.Equal("BİN İKİYÜZOTUZDÖRT TL ELLİALTI KR.", RakamToYazi.YaziyaCevir(1234.56m));
         }
 

@@ -80,6 +80,8 @@ namespace Galvarex.Common.Tests
         {
             Assert.False(new Tarih.Tarih("31.02.2024", "GAY").TarihMi);
             Assert.False(new Tarih.Tarih("05.03", "GAY").TarihMi);
+            Assert.False(new Tarih.Tarih("05..2024", "GAY").TarihMi);
+            Assert.False(new Tarih.Tarih("aa.03.2024", "GAY").TarihMi);
             Assert.False(new Tarih.Tarih("05.03.2024", "AGY").TarihMi);
             Assert.Equal("", new Tarih.Tarih().AyAdiAciklama(13));
         }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using Galvarex.Common;
@@ -20,11 +21,11 @@ namespace Galvarex.Common.Tests
                 File.WriteAllBytes(kaynak, new byte[] { 0x1b, 0x40, 0x0c });
                 Marshal.Copy(new byte[] { 1, 2, 3 }, 0, bellek, 3);
 
-                Assert.True(GalvarexRawPrinter.SendStringToPrinter(yazici, "Merhaba\f"));
+                Assert.True(GalvarexRawPrinter.SendStringToPrinter(yazici, "Şeker İçin\f"));
                 Assert.True(GalvarexRawPrinter.SendFileToPrinter(yazici, kaynak));
                 Assert.True(GalvarexRawPrinter.SendBytesToPrinter(yazici, bellek, 3));
 
-                byte[] beklenen = { (byte)'M', (byte)'e', (byte)'r', (byte)'h', (byte)'a', (byte)'b', (byte)'a', 0x0c, 0x1b, 0x40, 0x0c, 1, 2, 3 };
+                byte[] beklenen = Encoding.Default.GetBytes("Şeker İçin\f").Concat(new byte[] { 0x1b, 0x40, 0x0c, 1, 2, 3 }).ToArray();
                 Assert.Equal(beklenen, File.ReadAllBytes(yazici));
             }
             finally
@@ -44,6 +45,7 @@ namespace Galvarex.Common.Tests
             try
             {
                 Assert.False(GalvarexRawPrinter.SendBytesToPrinter(yazici, bellek, 1));
+                Assert.False(GalvarexRawPrinter.SendStringToPrinter(yazici, "Merhaba"));
                 Assert.False(GalvarexRawPrinter.SendFileToPrinter(yazici, kaynak));
             }
             finally

@@ -167,17 +167,17 @@ namespace Galvarex.Tarih
 
             if (format == "YAG")
             {
-                // Convert.ToInt32 throws on a piece that is not a number, such as an empty piece
-                // from two separators in a row; that exception is not caught here.
-                yil = Convert.ToInt32(infoText[0]);
-                ay = Convert.ToInt32(infoText[1]);
-                gun = Convert.ToInt32(infoText[2]);
+                // A piece that is not a number, such as an empty piece from two separators in a
+                // row, is read as zero and turned away by the zero check below.
+                yil = Common.ObjeDonustur.GalvarexInt(infoText[0]);
+                ay = Common.ObjeDonustur.GalvarexInt(infoText[1]);
+                gun = Common.ObjeDonustur.GalvarexInt(infoText[2]);
             }
             if (format == "GAY")
             {
-                gun = Convert.ToInt32(infoText[0]);
-                ay = Convert.ToInt32(infoText[1]);
-                yil = Convert.ToInt32(infoText[2]);
+                gun = Common.ObjeDonustur.GalvarexInt(infoText[0]);
+                ay = Common.ObjeDonustur.GalvarexInt(infoText[1]);
+                yil = Common.ObjeDonustur.GalvarexInt(infoText[2]);
             }
 
             // A zero part means the format was not recognised or a piece was zero; either way no
@@ -373,11 +373,11 @@ namespace Galvarex.Tarih
 
         public Zaman()
         {
-            // DateTime.Now is read three times, so a second or minute boundary passing between
-            // calls can mix parts from two moments.
-            saat = DateTime.Now.Hour;
-            dakika = DateTime.Now.Minute;
-            saniye = DateTime.Now.Second;
+            // DateTime.Now is read once, so the hour, minute and second all come from one moment.
+            DateTime simdi = DateTime.Now;
+            saat = simdi.Hour;
+            dakika = simdi.Minute;
+            saniye = simdi.Second;
             saatDakika = Common.GalvarexCommon.SayiToMetinSolaEkle(saat, 2, "0") + ":" + Common.GalvarexCommon.SayiToMetinSolaEkle(dakika, 2, "0");
             saatDakikaSaniye = Common.GalvarexCommon.SayiToMetinSolaEkle(saat, 2, "0") + ":" + Common.GalvarexCommon.SayiToMetinSolaEkle(dakika, 2, "0") + ":" + Common.GalvarexCommon.SayiToMetinSolaEkle(saniye, 2, "0");
 

@@ -21,6 +21,7 @@ namespace Galvarex.Common
             {
                 int i = 0;
                 int toplam1 = 0;
+                int toplam2 = 0;
 
                 foreach (var c in kimlikNo)
                 {
@@ -28,9 +29,17 @@ namespace Galvarex.Common
                     {
                         toplam1 += Convert.ToInt32(c.ToString());
                     }
+                    //İlk 9 hanede tek sıradakilerin 7 katından çift sıradakiler çıkarılır, birler basamağı 10. haneyi verir
+                    if (i < 9)
+                    {
+                        toplam2 += (i % 2 == 0 ? 7 : -1) * Convert.ToInt32(c.ToString());
+                    }
 
                     i++;
                 }
+
+                if (kimlikNo.Length != 11 || kimlikNo[0] == '0' || (toplam2 % 10 + 10) % 10 != Convert.ToInt32(kimlikNo[9].ToString()))
+                    return false;
 
                 int kalan = toplam1 % 10;
 
@@ -105,7 +114,10 @@ namespace Galvarex.Common
                         using (var cryptoStream = new CryptoStream(encryptoStream, decryptor, CryptoStreamMode.Read))
                         {
                             encrypted = new byte[encrypted.Length];
-                            length = cryptoStream.Read(encrypted, 0, encrypted.Length);
+                            length = 0;
+                            int okunan;
+                            while ((okunan = cryptoStream.Read(encrypted, length, encrypted.Length - length)) > 0)
+                                length += okunan;
                         }
                     }
                 }

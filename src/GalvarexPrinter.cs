@@ -310,7 +310,7 @@ namespace Galvarex.Common
 		public static bool SendFileToPrinter( string szPrinterName, string szFileName )
 		{
 			// Open the file.
-			FileStream fs = new FileStream(szFileName, FileMode.Open);
+			FileStream fs = new FileStream(szFileName, FileMode.Open, FileAccess.Read);
 			// Create a BinaryReader on the file.
 			BinaryReader br = new BinaryReader(fs);
 			// This buffer is replaced by ReadBytes below, so its size has no effect.

@@ -32,8 +32,12 @@ namespace Galvarex.Common
         /// <returns>The md5 hash</returns>
         public string Compute(string FileName)
         {
-            // The stream made here is closed by Compute(Stream) once the hash is done.
-            return Compute(new FileStream(FileName, FileMode.Open));
+            // The stream made here is opened for reading only, and closed once the hash is done or
+            // reading it fails.
+            using (FileStream stream = new FileStream(FileName, FileMode.Open, FileAccess.Read))
+            {
+                return Compute(stream);
+            }
         }
 
 

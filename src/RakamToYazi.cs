@@ -50,6 +50,7 @@ namespace Galvarex.Common
         /// </summary>
         public static string YaziyaCevir(decimal n)
         {
+            if (n < 0) { return "NEGATİF " + YaziyaCevir(-n); }
             string y = n.ToString("F2").Replace('.', ',');
             string tam = y.Substring(0, y.IndexOf(','));
             string kurus = y.Substring(y.IndexOf(',') + 1, 2);
@@ -73,7 +74,8 @@ namespace Galvarex.Common
                 if (ver == "BİRBİN") ver = "BİN";
                 past += ver + " ";
             }
-            if (past != "") past = past.Trim() + " TL ";
+            past = past.Trim();
+            if (past != "") past += " TL ";
 
             if (ObjeDonustur.GalvarexInt(kurus) == 0)
                 return past;
@@ -97,6 +99,7 @@ namespace Galvarex.Common
         /// <param name="sDovizKurusKisimAdi">Dolar,Euro v.s Kuruş Kısmın Adı</param>
         public static string YaziyaCevirDovizli(decimal n, string sDovizTamKisimAdi, string sDovizKurusKisimAdi)
         {
+            if (n < 0) { return "NEGATİF " + YaziyaCevirDovizli(-n, sDovizTamKisimAdi, sDovizKurusKisimAdi); }
             string y = n.ToString("F2").Replace('.', ',');
             string tam = y.Substring(0, y.IndexOf(','));
             string kurus = y.Substring(y.IndexOf(',') + 1, 2);
@@ -120,7 +123,8 @@ namespace Galvarex.Common
                 if (ver == "BİRBİN") ver = "BİN";
                 past += ver + " ";
             }
-            if (past != "") past = past.Trim() + " " + sDovizTamKisimAdi + " ";
+            past = past.Trim();
+            if (past != "") past += " " + sDovizTamKisimAdi + " ";
 
             if (ObjeDonustur.GalvarexInt(kurus) == 0)
                 return past;

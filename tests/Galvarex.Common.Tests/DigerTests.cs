@@ -14,7 +14,11 @@ namespace Galvarex.Common.Tests
             try
             {
                 File.WriteAllText(dosya, "abc");
-                Assert.Equal("900150983CD24FB0D6963F7D28E17F72", new MD5Computer().Compute(dosya));
+                // Dosyayı yalnız okumaya açan başka bir okuyucu varken de okunur.
+                using (new FileStream(dosya, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Assert.Equal("900150983CD24FB0D6963F7D28E17F72", new MD5Computer().Compute(dosya));
+                }
 
                 MemoryStream akis = new MemoryStream(Encoding.ASCII.GetBytes("abc"));
                 Assert.Equal("900150983CD24FB0D6963F7D28E17F72", new MD5Computer().Compute(akis));

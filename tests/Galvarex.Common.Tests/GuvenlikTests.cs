@@ -7,12 +7,16 @@ namespace Galvarex.Common.Tests
     public class GuvenlikTests
     {
         [Fact]
-        public void TCKimlikDogrula_SonHaneIlkOnHaneninToplamininBirlerBasamagi()
+        public void TCKimlikDogrula_OnuncuVeSonHaneKurallariVeBoy()
         {
             Assert.True(GalvarexCommon.TCKimlikDogrula("10000000146"));
             Assert.False(GalvarexCommon.TCKimlikDogrula("10000000147"));
             Assert.False(GalvarexCommon.TCKimlikDogrula("1000000014a"));
             Assert.False(GalvarexCommon.TCKimlikDogrula(""));
+            // Son hane tutsa da: 10. hane kuralı, boy ve ilk hanenin sıfır olmaması
+            Assert.False(GalvarexCommon.TCKimlikDogrula("10000000135"));
+            Assert.False(GalvarexCommon.TCKimlikDogrula("100000001466"));
+            Assert.False(GalvarexCommon.TCKimlikDogrula("00000000000"));
         }
 
         [Fact]

@@ -34,6 +34,7 @@ namespace Galvarex.Common.Tests
             Assert.Equal("Negatif Yüz On İki", RakamToYazi.YaziyaCevir(-112));
             Assert.Equal("YÜZ TL ", RakamToYazi.YaziyaCevir(100m));
             Assert.Equal("İKİBİN TL BEŞ KR.", RakamToYazi.YaziyaCevir(2000.05m));
+            Assert.Equal("NEGATİF ONİKİ TL ELLİ KR.", RakamToYazi.YaziyaCevir(-12.50m));
         }
 
         [Fact]
@@ -42,6 +43,7 @@ namespace Galvarex.Common.Tests
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
             Assert.Equal("BİN İKİYÜZOTUZDÖRT DOLAR ELLİALTI CENT", RakamToYazi.YaziyaCevirDovizli(1234.56m, "DOLAR", "CENT"));
+            Assert.Equal("NEGATİF YÜZ DOLAR ", RakamToYazi.YaziyaCevirDovizli(-100m, "DOLAR", "CENT"));
             Assert.Equal("ONE THOUSAND TWO HUNDRED THIRTY FOUR  DOLLARS FIFTY SIX  CENTS",
                 RakamToYazi.YaziyaCevirDovizliIngilizce(1234.56m, "USD", "DOLLAR", "CENT"));
         }

@@ -22,7 +22,11 @@ namespace Galvarex.Common.Tests
                 Marshal.Copy(new byte[] { 1, 2, 3 }, 0, bellek, 3);
 
                 Assert.True(GalvarexRawPrinter.SendStringToPrinter(yazici, "Şeker İçin\f"));
-                Assert.True(GalvarexRawPrinter.SendFileToPrinter(yazici, kaynak));
+                // Kaynağı yalnız okumaya açan başka bir okuyucu varken de gönderilir.
+                using (new FileStream(kaynak, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Assert.True(GalvarexRawPrinter.SendFileToPrinter(yazici, kaynak));
+                }
                 Assert.True(GalvarexRawPrinter.SendBytesToPrinter(yazici, bellek, 3));
 
                 byte[] beklenen = Encoding.Default.GetBytes("Şeker İçin\f").Concat(new byte[] { 0x1b, 0x40, 0x0c, 1, 2, 3 }).ToArray();

@@ -458,8 +458,8 @@ namespace Galvarex.Common
         /// </summary>
         public static bool GalvarexDateHaftaSonu(this DateTime date)
         {
-            List<int> list = new List<int>() { (int)DayOfWeek.Saturday, (int)DayOfWeek.Sunday };
-            return list.Contains((int)date.DayOfWeek);
+            List<DayOfWeek> list = new List<DayOfWeek>() { DayOfWeek.Saturday, DayOfWeek.Sunday };
+            return list.Contains(date.DayOfWeek);
         }
 
         /// <summary>

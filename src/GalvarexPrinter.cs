@@ -313,8 +313,7 @@ namespace Galvarex.Common
 			FileStream fs = new FileStream(szFileName, FileMode.Open, FileAccess.Read);
 			// Create a BinaryReader on the file.
 			BinaryReader br = new BinaryReader(fs);
-			// This buffer is replaced by ReadBytes below, so its size has no effect.
-			Byte [] bytes = new Byte[fs.Length];
+			Byte [] bytes;
 			bool success = false;
 			// Unmanaged pointer.
 			IntPtr ptrUnmanagedBytes = new IntPtr(0);

@@ -20,7 +20,7 @@ namespace Galvarex.Common
             try
             {
                 // A null obj throws here and is caught, so null gives an empty string.
-                returnstr = Convert.ToString(obj.ToString());
+                returnstr = obj.ToString();
             }
             catch
             {
@@ -205,9 +205,7 @@ namespace Galvarex.Common
 
 
             // The time part is dropped so only the calendar date is returned.
-            DateTime? dt2 = Convert.ToDateTime(dt);
-
-            return dt2.Value.Date;
+            return dt.Date;
         }
 
         public static DateTime? GalvarexDateTime(this object obj)
@@ -225,7 +223,7 @@ namespace Galvarex.Common
                 return null;
             }
             
-            return Convert.ToDateTime(dt);
+            return dt;
         }
 
         public static int GalvarexDateYil(this object obj)
@@ -288,7 +286,7 @@ namespace Galvarex.Common
             string returnstr = "";
             try
             {
-                returnstr = Convert.ToString(myobject.ToString());
+                returnstr = myobject.ToString();
             }
             catch
             {
@@ -336,7 +334,7 @@ namespace Galvarex.Common
         public static bool GalvarexDbBool(this object obj)
         {
             if (obj != DBNull.Value)
-                return  obj.ToString()=="1" ? true:false ;
+                return obj.ToString() == "1";
             else
                 return false;
         }

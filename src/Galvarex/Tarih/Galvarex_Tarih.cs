@@ -211,7 +211,7 @@ namespace Galvarex.Tarih
         /// </summary>
         private void TarihDuzenle(DateTime paramTarih)
         {
-            int dayOfWeek = 0;
+            DayOfWeek dayOfWeek;
 
             _gun = paramTarih.Day;
             _ay = paramTarih.Month;
@@ -230,11 +230,11 @@ namespace Galvarex.Tarih
             // forward and Saturday (code 6) two days forward, so both land on the following
             // Monday.
             _mesaiTarih = paramTarih;
-            if (_gunKodu == 0)
+            if (paramTarih.DayOfWeek == DayOfWeek.Sunday)
             {
                 _mesaiTarih = paramTarih.AddDays(1);
             }
-            if (_gunKodu == 6)
+            if (paramTarih.DayOfWeek == DayOfWeek.Saturday)
             {
                 _mesaiTarih = paramTarih.AddDays(2);
             }
@@ -261,16 +261,16 @@ namespace Galvarex.Tarih
             // When 1 January is Sunday to Thursday, the first working day is 2 January, as the
             // first day of the year itself is skipped. Friday adds three days and Saturday two, so
             // both land on Monday 4 or 3 January.
-            dayOfWeek = Convert.ToInt32(_yilinIlkTarihi.DayOfWeek);
-            if (dayOfWeek == 0 || dayOfWeek == 1 || dayOfWeek == 2 || dayOfWeek == 3 || dayOfWeek == 4)
+            dayOfWeek = _yilinIlkTarihi.DayOfWeek;
+            if (dayOfWeek == DayOfWeek.Sunday || dayOfWeek == DayOfWeek.Monday || dayOfWeek == DayOfWeek.Tuesday || dayOfWeek == DayOfWeek.Wednesday || dayOfWeek == DayOfWeek.Thursday)
             {
                 _yilinIlkMesaiTarihi = YilinIlkTarihi.AddDays(1);
             }
-            if (dayOfWeek == 5)
+            if (dayOfWeek == DayOfWeek.Friday)
             {
                 _yilinIlkMesaiTarihi = _yilinIlkTarihi.AddDays(3);
             }
-            if (dayOfWeek == 6)
+            if (dayOfWeek == DayOfWeek.Saturday)
             {
                 _yilinIlkMesaiTarihi = _yilinIlkTarihi.AddDays(2);
             }
@@ -278,12 +278,12 @@ namespace Galvarex.Tarih
             // A Saturday 31 December moves back one day and a Sunday back two, so the last working
             // day is always a Friday or an earlier weekday.
             _yilinSonMesaiTarihi = _yilinSonTarihi;
-            dayOfWeek = Convert.ToInt32(_yilinSonTarihi.DayOfWeek);
-            if (dayOfWeek == 6)
+            dayOfWeek = _yilinSonTarihi.DayOfWeek;
+            if (dayOfWeek == DayOfWeek.Saturday)
             {
                 _yilinSonMesaiTarihi = _yilinSonTarihi.AddDays(-1);
             }
-            if (dayOfWeek == 0)
+            if (dayOfWeek == DayOfWeek.Sunday)
             {
                 _yilinSonMesaiTarihi = _yilinSonTarihi.AddDays(-2);
             }

@@ -171,14 +171,14 @@ namespace Galvarex.Common
 
             // Expects day/month/year order; fewer than three parts throws an index error, which is
             // caught and gives null.
-            string[] strsure = obj.ToString().Split('/');
+            string[] tarihParcalari = obj.ToString().Split('/');
 
             try
             {
                 return GalvarexCommon.GalvarexTarihOlustur(
-                    GalvarexInt(strsure[0]),
-                    GalvarexInt(strsure[1]),
-                    GalvarexInt(strsure[2]));
+                    GalvarexInt(tarihParcalari[0]),
+                    GalvarexInt(tarihParcalari[1]),
+                    GalvarexInt(tarihParcalari[2]));
             }
             catch (Exception)
             {

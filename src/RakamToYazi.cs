@@ -55,40 +55,40 @@ namespace Galvarex.Common
             string tam = y.Substring(0, y.IndexOf(','));
             string kurus = y.Substring(y.IndexOf(',') + 1, 2);
 
-            string past = "";
+            string yazi = "";
             string[] birler = new string[] { "", "BİR", "İKİ", "ÜÇ", "DÖRT", "BEŞ", "ALTI", "YEDİ", "SEKİZ", "DOKUZ" };
             string[] onlar = new string[] { "", "ON", "YİRMİ", "OTUZ", "KIRK", "ELLİ", "ALTMIŞ", "YETMİŞ", "SEKSEN", "DOKSAN" };
             string[] binler = new string[] { "KATRİLYON", "TRİLYON", "MİLYAR", "MİLYON", "BİN", "" };
 
             int grup = 6;
             tam = tam.PadLeft(grup * 3, '0');
-            string ver;
+            string grupYazisi;
             for (int i = 0; i < grup * 3; i += 3)
             {
-                ver = "";
-                if (tam.Substring(i, 1) != "0") ver += birler[Convert.ToInt32(tam.Substring(i, 1))] + "YÜZ";
-                if (ver == "BİRYÜZ") ver = "YÜZ";
-                ver += onlar[Convert.ToInt32(tam.Substring(i + 1, 1))];
-                ver += birler[Convert.ToInt32(tam.Substring(i + 2, 1))];
-                if (ver != "") ver += binler[i / 3];
-                if (ver == "BİRBİN") ver = "BİN";
-                past += ver + " ";
+                grupYazisi = "";
+                if (tam.Substring(i, 1) != "0") grupYazisi += birler[Convert.ToInt32(tam.Substring(i, 1))] + "YÜZ";
+                if (grupYazisi == "BİRYÜZ") grupYazisi = "YÜZ";
+                grupYazisi += onlar[Convert.ToInt32(tam.Substring(i + 1, 1))];
+                grupYazisi += birler[Convert.ToInt32(tam.Substring(i + 2, 1))];
+                if (grupYazisi != "") grupYazisi += binler[i / 3];
+                if (grupYazisi == "BİRBİN") grupYazisi = "BİN";
+                yazi += grupYazisi + " ";
             }
-            past = past.Trim();
-            if (past != "") past += " TL ";
+            yazi = yazi.Trim();
+            if (yazi != "") yazi += " TL ";
 
             if (ObjeDonustur.GalvarexInt(kurus) == 0)
-                return past;
+                return yazi;
 
-            int onceki = past.Length;
-            if (kurus.Substring(0, 1) != "0") past += onlar[Convert.ToInt32(kurus.Substring(0, 1))];
-            if (kurus.Substring(1, 1) != "0") past += birler[Convert.ToInt32(kurus.Substring(1, 1))];
-            if (past.Length > onceki)
-                past += " KR.";
+            int onceki = yazi.Length;
+            if (kurus.Substring(0, 1) != "0") yazi += onlar[Convert.ToInt32(kurus.Substring(0, 1))];
+            if (kurus.Substring(1, 1) != "0") yazi += birler[Convert.ToInt32(kurus.Substring(1, 1))];
+            if (yazi.Length > onceki)
+                yazi += " KR.";
             else
-                past += "SIFIR KR.";
+                yazi += "SIFIR KR.";
 
-            return past;
+            return yazi;
         }
 
         /// <summary>
@@ -104,40 +104,40 @@ namespace Galvarex.Common
             string tam = y.Substring(0, y.IndexOf(','));
             string kurus = y.Substring(y.IndexOf(',') + 1, 2);
 
-            string past = "";
+            string yazi = "";
             string[] birler = new string[] { "", "BİR", "İKİ", "ÜÇ", "DÖRT", "BEŞ", "ALTI", "YEDİ", "SEKİZ", "DOKUZ" };
             string[] onlar = new string[] { "", "ON", "YİRMİ", "OTUZ", "KIRK", "ELLİ", "ALTMIŞ", "YETMİŞ", "SEKSEN", "DOKSAN" };
             string[] binler = new string[] { "KATRİLYON", "TRİLYON", "MİLYAR", "MİLYON", "BİN", "" };
 
             int grup = 6;
             tam = tam.PadLeft(grup * 3, '0');
-            string ver;
+            string grupYazisi;
             for (int i = 0; i < grup * 3; i += 3)
             {
-                ver = "";
-                if (tam.Substring(i, 1) != "0") ver += birler[Convert.ToInt32(tam.Substring(i, 1))] + "YÜZ";
-                if (ver == "BİRYÜZ") ver = "YÜZ";
-                ver += onlar[Convert.ToInt32(tam.Substring(i + 1, 1))];
-                ver += birler[Convert.ToInt32(tam.Substring(i + 2, 1))];
-                if (ver != "") ver += binler[i / 3];
-                if (ver == "BİRBİN") ver = "BİN";
-                past += ver + " ";
+                grupYazisi = "";
+                if (tam.Substring(i, 1) != "0") grupYazisi += birler[Convert.ToInt32(tam.Substring(i, 1))] + "YÜZ";
+                if (grupYazisi == "BİRYÜZ") grupYazisi = "YÜZ";
+                grupYazisi += onlar[Convert.ToInt32(tam.Substring(i + 1, 1))];
+                grupYazisi += birler[Convert.ToInt32(tam.Substring(i + 2, 1))];
+                if (grupYazisi != "") grupYazisi += binler[i / 3];
+                if (grupYazisi == "BİRBİN") grupYazisi = "BİN";
+                yazi += grupYazisi + " ";
             }
-            past = past.Trim();
-            if (past != "") past += " " + sDovizTamKisimAdi + " ";
+            yazi = yazi.Trim();
+            if (yazi != "") yazi += " " + sDovizTamKisimAdi + " ";
 
             if (ObjeDonustur.GalvarexInt(kurus) == 0)
-                return past;
+                return yazi;
 
-            int onceki = past.Length;
-            if (kurus.Substring(0, 1) != "0") past += onlar[Convert.ToInt32(kurus.Substring(0, 1))];
-            if (kurus.Substring(1, 1) != "0") past += birler[Convert.ToInt32(kurus.Substring(1, 1))];
-            if (past.Length > onceki)
-                past = past + " " + sDovizKurusKisimAdi;
+            int onceki = yazi.Length;
+            if (kurus.Substring(0, 1) != "0") yazi += onlar[Convert.ToInt32(kurus.Substring(0, 1))];
+            if (kurus.Substring(1, 1) != "0") yazi += birler[Convert.ToInt32(kurus.Substring(1, 1))];
+            if (yazi.Length > onceki)
+                yazi = yazi + " " + sDovizKurusKisimAdi;
             else
-                past = past + "SIFIR " + sDovizKurusKisimAdi;
+                yazi = yazi + "SIFIR " + sDovizKurusKisimAdi;
 
-            return past;
+            return yazi;
         }
 
         /// <summary>
